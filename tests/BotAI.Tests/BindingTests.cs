@@ -79,10 +79,10 @@ public class BindingTests
 		Tree tree = Trees.Build(name, bot);
 
 		Assert.Equal(BehaveResult.Running, tree.TickAgent(bot, 4, true, tree, "", 0, null));
+		Assert.Equal(-1, tree.ActiveID);
 		tree.ResetAgent(bot, 4, tree, "", 0, null);
 
 		Assert.Equal(new[] { "Tick 4", "Reset 4" }, bot.Calls);
-		Assert.Equal(-1, tree.ActiveID);
 	}
 
 	[Theory]
