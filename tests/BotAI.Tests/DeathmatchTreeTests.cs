@@ -1,4 +1,3 @@
-using System.Linq;
 using Behave.Runtime;
 using Xunit;
 
@@ -83,12 +82,14 @@ public class DeathmatchTreeTests
 		bot.Results["CanRunNewMoveCommand"] = BehaveResult.Success;
 		BTBotAIC0T0 tree = new BTBotAIC0T0(bot);
 		Tree sender = null;
+		int component = -1;
 		object referenceTree = null;
 		bot.Handled = (name, from) =>
 		{
 			if (name == "AdvanceToTarget")
 			{
 				sender = from;
+				component = from.ActiveComponent;
 				referenceTree = from.ActiveReferenceTree;
 			}
 		};
@@ -96,6 +97,7 @@ public class DeathmatchTreeTests
 		tree.Tick(bot, tree, null);
 
 		Assert.Same(tree, sender);
+		Assert.Equal(1, component);
 		Assert.Equal("BotGenericCollection.AttackDeathmatchObjective", Assert.IsType<BTBotAIC0T2>(referenceTree).Name);
 		Assert.Null(tree.ActiveReferenceTree);
 		Assert.DoesNotContain(bot.Calls, call => call.StartsWith("Tick "));

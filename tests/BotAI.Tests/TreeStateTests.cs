@@ -33,11 +33,6 @@ public class TreeStateTests
 				Assert.InRange(sender.LastTickTime, before, Resources.Time);
 				Assert.Equal((int)BLBotAI.ContextType.Unknown, sender.ActiveContext);
 			}
-			if (name == "AdvanceToTarget")
-			{
-				Assert.Equal(1, sender.ActiveComponent);
-				Assert.IsType<BTBotAIC0T2>(sender.ActiveReferenceTree);
-			}
 		};
 
 		Assert.Equal(BehaveResult.Running, tree.Tick(bot, tree, null));
