@@ -104,6 +104,20 @@ public class BindingTests
 	[InlineData("DeathmatchTree")]
 	[InlineData("FIndDeathmatchObjective")]
 	[InlineData("AttackDeathmatchObjective")]
+	public void AnInitHandlerThatFailsFailsTheNodeWithoutItsTick(string name)
+	{
+		FormsBot bot = new FormsBot();
+		Tree tree = Trees.Build(name, bot);
+		tree.SetInitForward(10, (TickForwardShort)(sender => BehaveResult.Failure));
+
+		Assert.Equal(BehaveResult.Failure, tree.TickAgent(bot, 10, true, tree, "", 0, null));
+		Assert.Empty(bot.Calls);
+	}
+
+	[Theory]
+	[InlineData("DeathmatchTree")]
+	[InlineData("FIndDeathmatchObjective")]
+	[InlineData("AttackDeathmatchObjective")]
 	public void SetTickForwardReplacesABoundHandler(string name)
 	{
 		FormsBot bot = new FormsBot();

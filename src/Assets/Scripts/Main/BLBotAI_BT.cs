@@ -1593,11 +1593,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (AIFRetreatFromTarget != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = AIFRetreatFromTarget(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (AIFSRetreatFromTarget != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = AIFSRetreatFromTarget(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1622,11 +1622,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (AIFReloadGun != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = AIFReloadGun(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (AIFSReloadGun != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = AIFSReloadGun(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1651,11 +1651,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (AIFStrafeAroundTarget != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = AIFStrafeAroundTarget(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (AIFSStrafeAroundTarget != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = AIFSStrafeAroundTarget(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1680,11 +1680,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (AIFSwitchGun != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = AIFSwitchGun(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (AIFSSwitchGun != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = AIFSSwitchGun(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1709,11 +1709,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (AIFSearchForTarget != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = AIFSearchForTarget(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (AIFSSearchForTarget != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = AIFSSearchForTarget(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1738,11 +1738,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (AIFFindClosestEnemy != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = AIFFindClosestEnemy(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (AIFSFindClosestEnemy != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = AIFSFindClosestEnemy(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1767,11 +1767,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (AIFAdvanceToTarget != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = AIFAdvanceToTarget(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (AIFSAdvanceToTarget != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = AIFSAdvanceToTarget(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1796,11 +1796,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (DIFCanRunNewMoveCommand != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = DIFCanRunNewMoveCommand(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (DIFSCanRunNewMoveCommand != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = DIFSCanRunNewMoveCommand(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1825,11 +1825,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (DIFHasTarget != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = DIFHasTarget(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (DIFSHasTarget != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = DIFSHasTarget(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
@@ -1854,11 +1854,11 @@ public class BTBotAIC0T1 : Behave.Runtime.Tree
 						if (DIFIsLowAmmo != null) // TickForward(tree, param_#1, param_#2, agent, _data);
 						{
 							Behave.Runtime.BehaveResult returnValue = DIFIsLowAmmo(sender, stringParameter, floatParameter, agent, data);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						} 
 						else if (DIFSIsLowAmmo != null) 
 						{ 	Behave.Runtime.BehaveResult returnValue = DIFSIsLowAmmo(sender);
-							if (returnValue == Behave.Runtime.BehaveResult.Running) { return Behave.Runtime.BehaveResult.Running; }
+							if (returnValue == Behave.Runtime.BehaveResult.Failure) { return Behave.Runtime.BehaveResult.Failure; }
 						}
 					} 
 
