@@ -4,10 +4,10 @@ namespace Behave.Runtime
 {
 	public static class Resources
 	{
-		static readonly System.DateTime started = System.Diagnostics.Process.GetCurrentProcess().StartTime;
+		static readonly System.DateTime started = System.Diagnostics.Process.GetCurrentProcess().StartTime.ToUniversalTime();
 
 		// Seconds since the program started, as Unity's Time.time.
-		public static float Time { get { return (float)(System.DateTime.Now - started).TotalSeconds; } }
+		public static float Time { get { return (float)(System.DateTime.UtcNow - started).TotalSeconds; } }
 
 		public static void Log(string message)
 		{
